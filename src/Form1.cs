@@ -593,17 +593,17 @@ namespace MaterialEstimateTool
         //from pass extract filename
         public static string ExtractFilename(string filepath)
         {
-            //パスの終端が \ であった場合
-            if (filepath.Trim().EndsWith(@"\"))
+            //パスの終端が区切り文字であった場合
+            if (filepath.Trim().EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 return string.Empty;
             }
 
-            //最後に見つかった「\」の位置を調べておく
-            int p = filepath.LastIndexOf(@"\");
+            //最後に見つかった区切り文字の位置を調べておく
+            int p = filepath.LastIndexOf(Path.DirectorySeparatorChar);
 
 
-            // With no backslash the path is treated as a bare name and checked against the current
+            // With no separator the path is treated as a bare name and checked against the current
             // directory.
             if (p == -1)
             {
