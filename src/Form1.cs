@@ -200,7 +200,7 @@ namespace MaterialEstimateTool
 
             // Compares the width and height ratios; fit uses the smaller ratio so the whole image
             // shows, and fill flips the comparison to use the larger so the view is covered.
-            int c = rateWRV.CompareTo(rateHRV);
+            int c = rateHRV.CompareTo(rateWRV);
             if (isFill)
             {
                 c *= -1;

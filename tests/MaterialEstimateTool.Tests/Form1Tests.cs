@@ -20,12 +20,13 @@ namespace MaterialEstimateTool.Tests
         }
 
         [Fact]
-        public void WheelAndDrag_ZoomAndPanThePhoto()
+        public void FittedPhoto_ZoomsWithTheWheelAndPansWithADrag()
         {
             using (var form = new TestForm())
             {
                 form.Open(TestForm.MakeJpeg(1800, 900));
                 var fitted = form.DrawRect;
+                Assert.True(fitted.Width <= form.ClientSize.Width && fitted.Height <= form.ClientSize.Height);
 
                 form.Call("Form_MouseWheel", new MouseEventArgs(MouseButtons.None, 0, 400, 300, 120));
                 Assert.InRange(form.DrawRect.Width, (int)(fitted.Width * 1.25) - 1, (int)(fitted.Width * 1.25) + 1);
