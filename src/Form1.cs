@@ -401,187 +401,188 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            SaveFileDialog dlg = new SaveFileDialog();
-
-            // デフォルトの名前
-            var filenameWithoutExtension = Path.GetFileNameWithoutExtension(m_daatModel.loadedImagePath);
-            dlg.FileName = filenameWithoutExtension + ".csv";
-
-            // ファイルの種類
-            dlg.Filter = "csv File(*.csv)|*.csv|All Files(*.*)|*.*";
-
-            // ダイアログを表示する
-            if (dlg.ShowDialog() != DialogResult.OK)
+            using (SaveFileDialog dlg = new SaveFileDialog())
             {
-                return;
-            }
-            try
-            {
-                // Written as Shift_JIS; the header row and single data row end in "\n" and
-                // separate fields with ", ".
-                using (StreamWriter w = new StreamWriter(dlg.FileName, false, Encoding.GetEncoding("shift_jis")))
+                // デフォルトの名前
+                var filenameWithoutExtension = Path.GetFileNameWithoutExtension(m_daatModel.loadedImagePath);
+                dlg.FileName = filenameWithoutExtension + ".csv";
+
+                // ファイルの種類
+                dlg.Filter = "csv File(*.csv)|*.csv|All Files(*.*)|*.*";
+
+                // ダイアログを表示する
+                if (dlg.ShowDialog() != DialogResult.OK)
                 {
-                    String[] lastLine = { "id", "Basal area factor(K)", "Average Tree height(m)", "Breast height form factor", "Tree species", "Region", "Count", "Basal area", "Volume(Stand volume equation)", "Volume(Shape factor)" };
-
-                    for (int i = 0; i < lastLine.Length; i++)
+                    return;
+                }
+                try
+                {
+                    // Written as Shift_JIS; the header row and single data row end in "\n" and
+                    // separate fields with ", ".
+                    using (StreamWriter w = new StreamWriter(dlg.FileName, false, Encoding.GetEncoding("shift_jis")))
                     {
-                        var text = lastLine[i];
-                        if (i == lastLine.Length - 1)
+                        String[] lastLine = { "id", "Basal area factor(K)", "Average Tree height(m)", "Breast height form factor", "Tree species", "Region", "Count", "Basal area", "Volume(Stand volume equation)", "Volume(Shape factor)" };
+
+                        for (int i = 0; i < lastLine.Length; i++)
                         {
-                            w.Write(string.Format("{0}\n", text));
+                            var text = lastLine[i];
+                            if (i == lastLine.Length - 1)
+                            {
+                                w.Write(string.Format("{0}\n", text));
+                            }
+                            else
+                            {
+                                w.Write(string.Format("{0}, ", text));
+                            }
                         }
-                        else
+
+                        // A null path becomes empty; ExtractFilename returns the bare name only when
+                        // that file exists on disk, otherwise an empty id.
+                        var imagePath = m_daatModel.loadedImagePath ?? "";
+                        imagePath = ExtractFilename(imagePath);
+
+                        w.Write(string.Format("{0}, ", imagePath));
+
+                        // A setting value of 0 is exported as an empty cell rather than "0".
+                        if (Properties.Settings.Default.sectionalArea != 0)
                         {
-                            w.Write(string.Format("{0}, ", text));
-                        }
-                    }
-
-                    // A null path becomes empty; ExtractFilename returns the bare name only when
-                    // that file exists on disk, otherwise an empty id.
-                    var imagePath = m_daatModel.loadedImagePath ?? "";
-                    imagePath = ExtractFilename(imagePath);
-
-                    w.Write(string.Format("{0}, ", imagePath));
-
-                    // A setting value of 0 is exported as an empty cell rather than "0".
-                    if (Properties.Settings.Default.sectionalArea != 0)
-                    {
-                        w.Write(string.Format("{0}, ", Properties.Settings.Default.sectionalArea));
-                    }
-                    else
-                    {
-                        w.Write(", ");
-                    }
-
-                    //相対幹曲線から求める平均樹高
-                    if (Properties.Settings.Default.averageHeight != 0)
-                    {
-                        w.Write(string.Format("{0}, ", Properties.Settings.Default.averageHeight));
-                    }
-                    else
-                    {
-                        w.Write(",");
-                    }
-
-                    //胸高形数が 熱帯モードでのみ利用する値だから
-                    if (MaterialEstimateTool.Properties.Settings.Default.calcMode == 1)
-                    {
-                        if (Properties.Settings.Default.breastHeight != 0)
-                        {
-                            w.Write(string.Format("{0}, ", Properties.Settings.Default.breastHeight));
+                            w.Write(string.Format("{0}, ", Properties.Settings.Default.sectionalArea));
                         }
                         else
                         {
                             w.Write(", ");
                         }
-                    }
-                    else
-                    {
+
+                        //相対幹曲線から求める平均樹高
+                        if (Properties.Settings.Default.averageHeight != 0)
+                        {
+                            w.Write(string.Format("{0}, ", Properties.Settings.Default.averageHeight));
+                        }
+                        else
+                        {
+                            w.Write(",");
+                        }
+
                         //胸高形数が 熱帯モードでのみ利用する値だから
-                        w.Write(", ");
-                    }
-
-                    if (MaterialEstimateTool.Properties.Settings.Default.calcMode == 0)
-                    {
-                        // treeKind and area are indexes into calc.settingList; -1 means nothing
-                        // selected. The region needs both, since it is looked up within the chosen
-                        // tree kind.
-                        if (MaterialEstimateTool.Properties.Settings.Default.treeKind != -1)
+                        if (MaterialEstimateTool.Properties.Settings.Default.calcMode == 1)
                         {
-                            var tree = calc.settingList[MaterialEstimateTool.Properties.Settings.Default.treeKind];
-                            w.Write(string.Format("{0}, ", tree.name));
+                            if (Properties.Settings.Default.breastHeight != 0)
+                            {
+                                w.Write(string.Format("{0}, ", Properties.Settings.Default.breastHeight));
+                            }
+                            else
+                            {
+                                w.Write(", ");
+                            }
+                        }
+                        else
+                        {
+                            //胸高形数が 熱帯モードでのみ利用する値だから
+                            w.Write(", ");
+                        }
+
+                        if (MaterialEstimateTool.Properties.Settings.Default.calcMode == 0)
+                        {
+                            // treeKind and area are indexes into calc.settingList; -1 means nothing
+                            // selected. The region needs both, since it is looked up within the chosen
+                            // tree kind.
+                            if (MaterialEstimateTool.Properties.Settings.Default.treeKind != -1)
+                            {
+                                var tree = calc.settingList[MaterialEstimateTool.Properties.Settings.Default.treeKind];
+                                w.Write(string.Format("{0}, ", tree.name));
+                            }
+                            else
+                            {
+                                w.Write(", ");
+                            }
+
+                            if (MaterialEstimateTool.Properties.Settings.Default.area != -1 && MaterialEstimateTool.Properties.Settings.Default.treeKind != -1)
+                            {
+                                var area = calc.settingList[MaterialEstimateTool.Properties.Settings.Default.treeKind].areas[MaterialEstimateTool.Properties.Settings.Default.area];
+                                w.Write(string.Format("{0}, ", area.name));
+                            }
+                            else
+                            {
+                                w.Write(", ");
+                            }
+                        }
+                        else
+                        {
+                            if (MaterialEstimateTool.Properties.Settings.Default.treeKindShape != null)
+                            {
+                                w.Write(string.Format("{0}, ", MaterialEstimateTool.Properties.Settings.Default.treeKindShape));
+                            }
+                            else
+                            {
+                                w.Write(", ");
+                            }
+                            if (MaterialEstimateTool.Properties.Settings.Default.areaShape != null)
+                            {
+                                w.Write(string.Format("{0}, ", MaterialEstimateTool.Properties.Settings.Default.areaShape));
+                            }
+                            else
+                            {
+                                w.Write(", "); 
+                            }
+                        }
+
+
+                        double cnt = 0.0;
+                        foreach (var wkNum in m_daatModel.bandsAll)
+                        {
+                            if (wkNum.isHarf)
+                            {
+                                cnt += 0.5;
+                            }
+                            else
+                            {
+                                cnt += 1;
+                            }
+
+                        }
+
+                        w.Write(string.Format("{0}, ", cnt));
+
+                        // Run again here so the exported values match the current marks and settings,
+                        // not the last status bar update.
+                        calc.calc(cnt);
+
+
+                        if (calc.haTotalSectionalArea != -1)
+                        {
+                            //Basal area
+                            w.Write(string.Format("{0}, ", calc.haTotalSectionalArea));
                         }
                         else
                         {
                             w.Write(", ");
                         }
 
-                        if (MaterialEstimateTool.Properties.Settings.Default.area != -1 && MaterialEstimateTool.Properties.Settings.Default.treeKind != -1)
+                        //Material
+                        if (calc.totalMaterialCalcMode == 0 && calc.haTotalMaterial1 != -1)
                         {
-                            var area = calc.settingList[MaterialEstimateTool.Properties.Settings.Default.treeKind].areas[MaterialEstimateTool.Properties.Settings.Default.area];
-                            w.Write(string.Format("{0}, ", area.name));
+                            w.Write(string.Format("{0:0.0}, ", calc.haTotalMaterial1));
                         }
                         else
                         {
                             w.Write(", ");
                         }
-                    }
-                    else
-                    {
-                        if (MaterialEstimateTool.Properties.Settings.Default.treeKindShape != null)
+
+                        //Material Shape
+                        if (calc.totalMaterialCalcMode == 1 && calc.haTotalMaterial2 != -1)
                         {
-                            w.Write(string.Format("{0}, ", MaterialEstimateTool.Properties.Settings.Default.treeKindShape));
+                            w.Write(string.Format("{0:0.0}\n", calc.haTotalMaterial2));
                         }
                         else
                         {
-                            w.Write(", ");
+                            w.Write("\n");
                         }
-                        if (MaterialEstimateTool.Properties.Settings.Default.areaShape != null)
-                        {
-                            w.Write(string.Format("{0}, ", MaterialEstimateTool.Properties.Settings.Default.areaShape));
-                        }
-                        else
-                        {
-                            w.Write(", "); 
-                        }
-                    }
-
-
-                    double cnt = 0.0;
-                    foreach (var wkNum in m_daatModel.bandsAll)
-                    {
-                        if (wkNum.isHarf)
-                        {
-                            cnt += 0.5;
-                        }
-                        else
-                        {
-                            cnt += 1;
-                        }
-
-                    }
-
-                    w.Write(string.Format("{0}, ", cnt));
-
-                    // Run again here so the exported values match the current marks and settings,
-                    // not the last status bar update.
-                    calc.calc(cnt);
-
-
-                    if (calc.haTotalSectionalArea != -1)
-                    {
-                        //Basal area
-                        w.Write(string.Format("{0}, ", calc.haTotalSectionalArea));
-                    }
-                    else
-                    {
-                        w.Write(", ");
-                    }
-
-                    //Material
-                    if (calc.totalMaterialCalcMode == 0 && calc.haTotalMaterial1 != -1)
-                    {
-                        w.Write(string.Format("{0:0.0}, ", calc.haTotalMaterial1));
-                    }
-                    else
-                    {
-                        w.Write(", ");
-                    }
-
-                    //Material Shape
-                    if (calc.totalMaterialCalcMode == 1 && calc.haTotalMaterial2 != -1)
-                    {
-                        w.Write(string.Format("{0:0.0}\n", calc.haTotalMaterial2));
-                    }
-                    else
-                    {
-                        w.Write("\n");
                     }
                 }
-            }
-            catch (Exception ee)
-            {    //ファイルを開くのに失敗したときなど
-                MessageBox.Show(ee.Message);
+                catch (Exception ee)
+                {    //ファイルを開くのに失敗したときなど
+                    MessageBox.Show(ee.Message);
+                }
             }
         }
 
@@ -989,9 +990,11 @@ namespace MaterialEstimateTool
                 Color fillColor = Settings.Default.bandFixColor; 
                 // Uses half of the configured alpha so the photo stays visible under the spot.
                 var halfAlphaColor = Color.FromArgb(fillColor.A / 2, fillColor); 
-                SolidBrush spotBrushTransparent = new SolidBrush(halfAlphaColor);
-                //半透明色で該当領域を塗りつぶす 
-                e.Graphics.FillEllipse(spotBrushTransparent, spotRect);
+                using (SolidBrush spotBrushTransparent = new SolidBrush(halfAlphaColor))
+                {
+                    //半透明色で該当領域を塗りつぶす 
+                    e.Graphics.FillEllipse(spotBrushTransparent, spotRect);
+                }
             }
         }
 
