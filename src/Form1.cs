@@ -23,7 +23,7 @@ namespace MaterialEstimateTool
         private Point m_beginLDragLocation = new Point();
         private Point m_beginLDragImgDrawLocation = new Point();
 
-        private ImageDataModel m_daatModel = null;
+        private ImageDataModel m_dataModel = null;
 
         private Rectangle m_drawRect = Rectangle.Empty;
         #endregion
@@ -36,7 +36,7 @@ namespace MaterialEstimateTool
         /// </summary>
         protected void LoadImageFile(string filePath)
         {
-            bool success = m_daatModel.LoadImage(filePath);
+            bool success = m_dataModel.LoadImage(filePath);
             if (success == false)
             {
                 return;
@@ -45,14 +45,14 @@ namespace MaterialEstimateTool
             // False fits the whole image inside the view, adding margins on one axis, rather than
             // filling it and cropping.
             ImageAspectFitOrFillWithinViewIsFill(false);
-            m_daatModel.updateSettings();
+            m_dataModel.updateSettings();
             this.calculation();
             pictureBox1.Invalidate();
         }
 
         protected bool SaveImageFile(string filePath)
         {
-            if (m_daatModel.image == null)
+            if (m_dataModel.image == null)
             {
                 return false;
             }
@@ -68,7 +68,7 @@ namespace MaterialEstimateTool
                 }
             }
 
-            m_daatModel.SaveImage(filePath);
+            m_dataModel.SaveImage(filePath);
             pictureBox1.Invalidate();
             return true;
         }
@@ -79,7 +79,7 @@ namespace MaterialEstimateTool
         /// </summary>
         protected bool ClosedChck()
         {
-            if (m_daatModel.IsEditing == false)
+            if (m_dataModel.IsEditing == false)
             {
                 return true;
             }
@@ -368,13 +368,13 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            m_daatModel.Close();
+            m_dataModel.Close();
             pictureBox1.Invalidate();
         }
 
         private void ToolStripMenuItemSave_Click(object sender, EventArgs e)
         {
-            this.SaveImageFile(m_daatModel.loadedImagePath);
+            this.SaveImageFile(m_dataModel.loadedImagePath);
         }
 
         private void ToolStripMenuItemSaveAs_Click(object sender, EventArgs e)
@@ -382,7 +382,7 @@ namespace MaterialEstimateTool
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = "Jpeg File(*.jpg;*.jpeg)|*.jpg;*.jpeg|All Files(*.*)|*.*";
-                dlg.FileName = Path.GetFileName(m_daatModel.loadedImagePath);
+                dlg.FileName = Path.GetFileName(m_dataModel.loadedImagePath);
 
                 DialogResult r = dlg.ShowDialog();
                 if (r == DialogResult.OK)
@@ -395,7 +395,7 @@ namespace MaterialEstimateTool
         private void toolStripMenuCSVOut_Click(object sender, EventArgs e)
         {
             // Nothing to export without marks, so the file dialog is never shown.
-            if (this.m_daatModel.bandsAll.Count == 0)
+            if (this.m_dataModel.bandsAll.Count == 0)
             {
                 MessageBox.Show("No data.");
                 return;
@@ -404,7 +404,7 @@ namespace MaterialEstimateTool
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 // デフォルトの名前
-                var filenameWithoutExtension = Path.GetFileNameWithoutExtension(m_daatModel.loadedImagePath);
+                var filenameWithoutExtension = Path.GetFileNameWithoutExtension(m_dataModel.loadedImagePath);
                 dlg.FileName = filenameWithoutExtension + ".csv";
 
                 // ファイルの種類
@@ -438,7 +438,7 @@ namespace MaterialEstimateTool
 
                         // A null path becomes empty; ExtractFilename returns the bare name only when
                         // that file exists on disk, otherwise an empty id.
-                        var imagePath = m_daatModel.loadedImagePath ?? "";
+                        var imagePath = m_dataModel.loadedImagePath ?? "";
                         imagePath = ExtractFilename(imagePath);
 
                         w.Write(string.Format("{0}, ", imagePath));
@@ -528,7 +528,7 @@ namespace MaterialEstimateTool
 
 
                         double cnt = 0.0;
-                        foreach (var wkNum in m_daatModel.bandsAll)
+                        foreach (var wkNum in m_dataModel.bandsAll)
                         {
                             if (wkNum.isHarf)
                             {
@@ -732,7 +732,7 @@ namespace MaterialEstimateTool
                     // coordinates converts it to picture box coordinates.
                     var cursorPoint = this.pictureBox1.PointToClient(this.PointToScreen(e.Location));
                     var imagePoint = this.PictureBox1PointToImagePoint(cursorPoint);
-                    var isChangedPoint = this.m_daatModel.SetCursorPoint(imagePoint, false);
+                    var isChangedPoint = this.m_dataModel.SetCursorPoint(imagePoint, false);
                     if (isChangedPoint)
                     {
                         this.pictureBox1.Invalidate();
@@ -747,7 +747,7 @@ namespace MaterialEstimateTool
 
         private void PictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            if (m_daatModel.SetCursorPoint(new Point(-1, -1), false))
+            if (m_dataModel.SetCursorPoint(new Point(-1, -1), false))
             {
                 pictureBox1.Invalidate();
             }
@@ -801,7 +801,7 @@ namespace MaterialEstimateTool
 
 
             Point imgPoint = this.PictureBox1PointToImagePoint(e.Location);
-            if (m_daatModel.SetCursorPoint(imgPoint, false))
+            if (m_dataModel.SetCursorPoint(imgPoint, false))
             {
                 pictureBox1.Invalidate();
             }
@@ -814,7 +814,7 @@ namespace MaterialEstimateTool
                 if (m_isLClicking)
                 {
                     var cursorPoint = this.PictureBox1PointToImagePoint(e.Location);
-                    if (m_daatModel.SetCursorPoint(cursorPoint, true))
+                    if (m_dataModel.SetCursorPoint(cursorPoint, true))
                     {
                         this.pictureBox1.Invalidate();
                     }
@@ -835,7 +835,7 @@ namespace MaterialEstimateTool
             // export sums the same way.
             double cnt = 0.0;//num of Forest
 
-            foreach (var wkNum in m_daatModel.bandsAll)
+            foreach (var wkNum in m_dataModel.bandsAll)
             {
                 if (wkNum.isHarf)
                 {
@@ -885,8 +885,8 @@ namespace MaterialEstimateTool
         {
             this.InitializeComponent();
 
-            // ImageViewObject Setting
-            this.m_daatModel = new ImageDataModel();
+            // ImageDataModel Setting
+            this.m_dataModel = new ImageDataModel();
             this.m_drawRect = Rectangle.Empty;
         }
 
@@ -898,8 +898,8 @@ namespace MaterialEstimateTool
         {
             if (disposing)
             {
-                // ImageViewObject Dispose
-                this.m_daatModel.Dispose();
+                // ImageDataModel Dispose
+                this.m_dataModel.Dispose();
             }
             if (disposing && (components != null))
             {
@@ -956,7 +956,7 @@ namespace MaterialEstimateTool
             e.Graphics.DrawImage(img, m_drawRect);
 
             // Skip Spot Draw
-            if (m_daatModel.cursorPointBands.Count > 0)
+            if (m_dataModel.cursorPointBands.Count > 0)
             {
                 return;
             }
@@ -972,7 +972,7 @@ namespace MaterialEstimateTool
             //マウスカーソルが画像内にある場合
             if (intersectRectAppDisplay.Contains(mouseImagePoint))
             {
-                Image spotImage = m_daatModel.cursorImage;
+                Image spotImage = m_dataModel.cursorImage;
 
                 // Image Scale
                 var currentRate = (double)m_drawRect.Width / (double)img.Width;
@@ -1003,11 +1003,11 @@ namespace MaterialEstimateTool
         #region - Utility
         private Image BaseImage()
         {
-            if (m_daatModel == null)
+            if (m_dataModel == null)
             {
                 return null;
             }
-            return m_daatModel.image;
+            return m_dataModel.image;
         }
 
         /// <summary>
@@ -1017,11 +1017,11 @@ namespace MaterialEstimateTool
         public bool settingChanged()
         {
             // First, Setting Changed to view redaw
-            var isChanged = m_daatModel.updateBandWidth();
+            var isChanged = m_dataModel.updateBandWidth();
             if (isChanged)
             {
-                m_daatModel.updateSettings();
-                m_daatModel.RedrawAllBands();
+                m_dataModel.updateSettings();
+                m_dataModel.RedrawAllBands();
                 return true;
             }
             return false;

@@ -26,7 +26,7 @@ namespace MaterialEstimateTool.Tests
 
         public bool Save(string path) => this.SaveImageFile(path);
 
-        public ImageDataModel Model => (ImageDataModel)this.Field("m_daatModel");
+        public ImageDataModel Model => (ImageDataModel)this.Field("m_dataModel");
 
         public Rectangle DrawRect => (Rectangle)this.Field("m_drawRect");
 
