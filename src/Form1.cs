@@ -77,7 +77,7 @@ namespace MaterialEstimateTool
         /// Returns true when nothing is being edited or the user agrees to throw the edits away;
         /// callers that open or close an image stop on false.
         /// </summary>
-        protected bool ClosedChck()
+        protected bool ClosedCheck()
         {
             if (m_dataModel.IsEditing == false)
             {
@@ -342,7 +342,7 @@ namespace MaterialEstimateTool
         #region - MenuBar
         private void ToolStripMenuItemOpen_Click(object sender, EventArgs e)
         {
-            var canClosed = this.ClosedChck();
+            var canClosed = this.ClosedCheck();
             if (canClosed == false)
             {
                 return;
@@ -362,7 +362,7 @@ namespace MaterialEstimateTool
 
         private void ToolStripMenuItemClose_Click(object sender, EventArgs e)
         {
-            var canClosed = this.ClosedChck();
+            var canClosed = this.ClosedCheck();
             if (canClosed == false)
             {
                 return;
@@ -646,7 +646,7 @@ namespace MaterialEstimateTool
                 return;
             }
 
-            var canClosed = this.ClosedChck();
+            var canClosed = this.ClosedCheck();
             if (canClosed == false)
             {
                 return;
