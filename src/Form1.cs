@@ -277,11 +277,11 @@ namespace MaterialEstimateTool
             // Fraction of the old rectangle at which the cursor sits. Example: cursor 300 px into
             // a 600 px wide rectangle gives 0.5, so half the width change shifts X. Divides by the
             // old width, so an empty rectangle gives infinity or NaN here.
-            double siz0 = (double)scalePoint.X / (double)currentRect.Width;
-            double sizy = (double)scalePoint.Y / (double)currentRect.Height;
+            double cursorRateX = (double)scalePoint.X / (double)currentRect.Width;
+            double cursorRateY = (double)scalePoint.Y / (double)currentRect.Height;
 
-            m_drawRect.X += (int)Math.Round(sizeDiff.Width * siz0);
-            m_drawRect.Y += (int)Math.Round(sizeDiff.Height * sizy);
+            m_drawRect.X += (int)Math.Round(sizeDiff.Width * cursorRateX);
+            m_drawRect.Y += (int)Math.Round(sizeDiff.Height * cursorRateY);
 
         }
 
@@ -421,12 +421,12 @@ namespace MaterialEstimateTool
                     // separate fields with ", ".
                     using (StreamWriter w = new StreamWriter(dlg.FileName, false, Encoding.GetEncoding("shift_jis")))
                     {
-                        String[] lastLine = { "id", "Basal area factor(K)", "Average Tree height(m)", "Breast height form factor", "Tree species", "Region", "Count", "Basal area", "Volume(Stand volume equation)", "Volume(Shape factor)" };
+                        String[] headerLine = { "id", "Basal area factor(K)", "Average Tree height(m)", "Breast height form factor", "Tree species", "Region", "Count", "Basal area", "Volume(Stand volume equation)", "Volume(Shape factor)" };
 
-                        for (int i = 0; i < lastLine.Length; i++)
+                        for (int i = 0; i < headerLine.Length; i++)
                         {
-                            var text = lastLine[i];
-                            if (i == lastLine.Length - 1)
+                            var text = headerLine[i];
+                            if (i == headerLine.Length - 1)
                             {
                                 w.Write(string.Format("{0}\n", text));
                             }
@@ -528,9 +528,9 @@ namespace MaterialEstimateTool
 
 
                         double cnt = 0.0;
-                        foreach (var wkNum in m_dataModel.bandsAll)
+                        foreach (var band in m_dataModel.bandsAll)
                         {
-                            if (wkNum.isHarf)
+                            if (band.isHarf)
                             {
                                 cnt += 0.5;
                             }
@@ -835,9 +835,9 @@ namespace MaterialEstimateTool
             // export sums the same way.
             double cnt = 0.0;//num of Forest
 
-            foreach (var wkNum in m_dataModel.bandsAll)
+            foreach (var band in m_dataModel.bandsAll)
             {
-                if (wkNum.isHarf)
+                if (band.isHarf)
                 {
                     cnt += 0.5;
                 }
@@ -963,14 +963,14 @@ namespace MaterialEstimateTool
 
             // Draw spot
             Point mousePoint = Cursor.Position;
-            Point mouseImagePoint = this.pictureBox1.PointToClient(mousePoint);
+            Point mouseViewPoint = this.pictureBox1.PointToClient(mousePoint);
 
             Rectangle currentRectForPictureBox = this.pictureBox1.ClientRectangle;
             // Only the part of the image inside the visible box counts, so no spot is drawn over
             // blank margins or beyond the box edge.
             Rectangle intersectRectAppDisplay = Rectangle.Intersect(currentRectForPictureBox, m_drawRect);
             //マウスカーソルが画像内にある場合
-            if (intersectRectAppDisplay.Contains(mouseImagePoint))
+            if (intersectRectAppDisplay.Contains(mouseViewPoint))
             {
                 Image spotImage = m_dataModel.cursorImage;
 
@@ -978,7 +978,7 @@ namespace MaterialEstimateTool
                 var currentRate = (double)m_drawRect.Width / (double)img.Width;
 
                 // Draw spot rect
-                Rectangle spotRect = new Rectangle(mouseImagePoint, spotImage.Size);
+                Rectangle spotRect = new Rectangle(mouseViewPoint, spotImage.Size);
                 spotRect.Width = (int)Math.Round(spotRect.Width * currentRate);
                 spotRect.X -= spotRect.Width / 2;
                 // The height is set to the scaled width, so the spot is always a circle whatever
