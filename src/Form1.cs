@@ -530,7 +530,7 @@ namespace MaterialEstimateTool
                         double cnt = 0.0;
                         foreach (var band in m_dataModel.bandsAll)
                         {
-                            if (band.isHarf)
+                            if (band.isHalf)
                             {
                                 cnt += 0.5;
                             }
@@ -837,7 +837,7 @@ namespace MaterialEstimateTool
 
             foreach (var band in m_dataModel.bandsAll)
             {
-                if (band.isHarf)
+                if (band.isHalf)
                 {
                     cnt += 0.5;
                 }

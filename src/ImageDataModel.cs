@@ -15,7 +15,7 @@ namespace MaterialEstimateTool
     public class Band
     {
         public Point center;
-        public bool isHarf;
+        public bool isHalf;
     }
 
     /// <summary>
@@ -148,7 +148,7 @@ namespace MaterialEstimateTool
                 int size = cursorImage.Width;
                 foreach (var band in bandsAll)
                 {
-                    int width = band.isHarf ? size / 2 : size;
+                    int width = band.isHalf ? size / 2 : size;
                     var dest = new Rectangle(band.center.X - size / 2, band.center.Y - size / 2, width, size);
                     g.DrawImage(cursorImage, dest, new Rectangle(0, 0, width, size), GraphicsUnit.Pixel);
                 }
@@ -175,9 +175,9 @@ namespace MaterialEstimateTool
                 {
                     bandsAll.Add(new Band { center = point });
                 }
-                else if (nearest.isHarf == false)
+                else if (nearest.isHalf == false)
                 {
-                    nearest.isHarf = true;
+                    nearest.isHalf = true;
                 }
                 else
                 {

@@ -70,13 +70,13 @@ namespace MaterialEstimateTool.Tests
                 Assert.False(model.IsEditing);
 
                 Assert.True(model.SetCursorPoint(new Point(100, 100), true));
-                Assert.False(Assert.Single(model.bandsAll).isHarf);
+                Assert.False(Assert.Single(model.bandsAll).isHalf);
                 Assert.True(model.IsEditing);
                 Assert.True(TestForm.IsMarked(((Bitmap)model.image).GetPixel(110, 100)));
 
                 // A point inside the band acts on the same mark.
                 model.SetCursorPoint(new Point(105, 100), true);
-                Assert.True(Assert.Single(model.bandsAll).isHarf);
+                Assert.True(Assert.Single(model.bandsAll).isHalf);
                 Assert.Single(model.cursorPointBands);
                 Assert.True(TestForm.IsMarked(((Bitmap)model.image).GetPixel(90, 100)));
                 Assert.False(TestForm.IsMarked(((Bitmap)model.image).GetPixel(110, 100)));
