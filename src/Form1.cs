@@ -128,7 +128,7 @@ namespace MaterialEstimateTool
             }
             // Width ratio alone gives the scale because every resize keeps the aspect ratio.
             // Returns 0 with no image, which callers treat as "no mapping".
-            return (double)(m_drawRect.Width) / (double)img.Size.Width;
+            return (double)m_drawRect.Width / img.Size.Width;
         }
 
         private Point PictureBox1PointToImagePoint(Point viewPoint)
@@ -195,8 +195,8 @@ namespace MaterialEstimateTool
 
             Size viewSize = pictureBox1.Size;
             Size imgSize = img.Size;
-            double rateWRV = (double)(viewSize.Width) / (double)(imgSize.Width);
-            double rateHRV = (double)(viewSize.Height) / (double)(imgSize.Height);
+            double rateWRV = (double)viewSize.Width / imgSize.Width;
+            double rateHRV = (double)viewSize.Height / imgSize.Height;
 
             // Compares the width and height ratios; fit uses the smaller ratio so the whole image
             // shows, and fill flips the comparison to use the larger so the view is covered.
@@ -277,8 +277,8 @@ namespace MaterialEstimateTool
             // Fraction of the old rectangle at which the cursor sits. Example: cursor 300 px into
             // a 600 px wide rectangle gives 0.5, so half the width change shifts X. Divides by the
             // old width, so an empty rectangle gives infinity or NaN here.
-            double cursorRateX = (double)scalePoint.X / (double)currentRect.Width;
-            double cursorRateY = (double)scalePoint.Y / (double)currentRect.Height;
+            double cursorRateX = (double)scalePoint.X / currentRect.Width;
+            double cursorRateY = (double)scalePoint.Y / currentRect.Height;
 
             m_drawRect.X += (int)Math.Round(sizeDiff.Width * cursorRateX);
             m_drawRect.Y += (int)Math.Round(sizeDiff.Height * cursorRateY);
@@ -671,7 +671,7 @@ namespace MaterialEstimateTool
                  DataFormats.FileDrop, false);
 
             // 1個目のファイル
-            var openFile = filepaths.FirstOrDefault<string>();
+            var openFile = filepaths.FirstOrDefault();
             if (IsJpegFileExtension(openFile) == false)
             {
                 return null;
@@ -701,10 +701,9 @@ namespace MaterialEstimateTool
             double changedRate = currentRate * rate;
 
             // Point to Postion
-            Point p = e.Location;
             // Mouse wheel coordinates are form-relative, so the picture box offset is removed
             // before the image offset.
-            Point pos = p - (Size)pictureBox1.Location;
+            Point pos = e.Location - (Size)pictureBox1.Location;
 
             // Image Local Position
             var scalePoint = pos - (Size)m_drawRect.Location;
@@ -772,8 +771,7 @@ namespace MaterialEstimateTool
             {
                 if (m_isLClicking)
                 {
-                    Point p = e.Location;
-                    Point movedPos = p - (Size)m_beginLDragLocation;
+                    Point movedPos = e.Location - (Size)m_beginLDragLocation;
                     // A press that moves more than 10 px on either axis stops counting as a click,
                     // so dragging pans without marking a tree; panning itself still follows from
                     // the first pixel.
@@ -785,8 +783,7 @@ namespace MaterialEstimateTool
 
                 if (m_isLDraging)
                 {
-                    Point p = e.Location;
-                    Point movedPos = p - (Size)m_beginLDragLocation;
+                    Point movedPos = e.Location - (Size)m_beginLDragLocation;
                     Point resultPos = m_beginLDragImgDrawLocation + (Size)movedPos;
                     this.ImagePos(resultPos);
                 }
@@ -975,7 +972,7 @@ namespace MaterialEstimateTool
                 Image spotImage = m_dataModel.cursorImage;
 
                 // Image Scale
-                var currentRate = (double)m_drawRect.Width / (double)img.Width;
+                var currentRate = (double)m_drawRect.Width / img.Width;
 
                 // Draw spot rect
                 Rectangle spotRect = new Rectangle(mouseViewPoint, spotImage.Size);
